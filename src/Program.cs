@@ -106,6 +106,9 @@ namespace BrineRa.Utilities.HyperClickII
                 {
                     frmMain.Hide();
                 }
+                // The licence was accepted and the first window is up: later starts skip both.
+                Settings.Default.FirstUse = false;
+                Settings.Default.Save();
                 #endregion
                 
                 #region Run the program until window closes, THEN finish up with whatever else needs doing
