@@ -206,8 +206,9 @@ namespace BrineRa.Utilities.HyperClickII
         }
 
         /// <summary>
-        /// Sends the shortcut's steps off the hook's thread: RATE repeatRate times per second while
-        /// the trigger is held, SINGLE repeatRate times. Unhooking stops both.
+        /// Sends the shortcut's steps off the hook's thread: RATE once at the press, then
+        /// repeatRate times per second while the trigger is held; SINGLE repeatRate times.
+        /// Unhooking stops both.
         /// </summary>
         private static void Start(ActionSet shortcut, ActionStep trigger)
         {
@@ -215,7 +216,7 @@ namespace BrineRa.Utilities.HyperClickII
             int period = 1000 / shortcut.repeatRate;
             new Thread(() =>
             {
-                for (int run = 0; shortcut.repeatType == RepeatType.RATE ? IsHeld(trigger) :
+                for (int run = 0; shortcut.repeatType == RepeatType.RATE ? run == 0 || IsHeld(trigger) :
                     run < shortcut.repeatRate && keyboardHook != IntPtr.Zero; run++)
                 {
                     DateTime started = DateTime.Now;

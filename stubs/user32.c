@@ -43,7 +43,7 @@ static const unsigned buttonVk[] = { 0x01, 0x02, 0x04, 0x05, 0x06 };
 static HOOKPROC keyboardProc, mouseProc;
 static unsigned char down[256];
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
-static int following;
+static long generation;
 
 static uint32_t now(void)
 {
@@ -84,19 +84,20 @@ static void feed(const char *what, const char *arg)
     pthread_mutex_unlock(&lock);
 }
 
-/* Reads the lines appended to the file from the given offset on, while a hook is installed. The
- * thread ends with the last hook, so that it holds no program open. */
+/* Reads the lines appended to the file from the given offset on, while the hooks it was started
+ * for are installed. The thread ends with them, so that it holds no program open. */
 static void *follow(void *start)
 {
     const char *path = getenv("USER32_STUB_INPUT");
-    long at = (long)(intptr_t)start;
+    long at = ((long *)start)[0], mine = ((long *)start)[1];
     FILE *in = NULL;
     char line[128], what[16], arg[16];
+    free(start);
     for (;;) {
         pthread_mutex_lock(&lock);
-        following = keyboardProc || mouseProc;
+        int current = mine == generation;
         pthread_mutex_unlock(&lock);
-        if (!following)
+        if (!current)
             break;
         if (!in && !(in = fopen(path, "r"))) {
             usleep(10000);
@@ -124,15 +125,19 @@ void *SetWindowsHookExA(int idHook, HOOKPROC proc, void *module, unsigned thread
     (void)module, (void)threadId;
     const char *path = getenv("USER32_STUB_INPUT");
     struct stat file;
+    pthread_t thread;
     pthread_mutex_lock(&lock);
+    if (path && !keyboardProc && !mouseProc) {
+        long *start = malloc(2 * sizeof(long));
+        start[0] = stat(path, &file) ? 0 : file.st_size;
+        start[1] = ++generation;
+        if (!pthread_create(&thread, NULL, follow, start))
+            pthread_detach(thread);
+    }
     if (idHook == WH_KEYBOARD_LL)
         keyboardProc = proc;
     else if (idHook == WH_MOUSE_LL)
         mouseProc = proc;
-    pthread_t thread;
-    if (path && !following &&
-        !pthread_create(&thread, NULL, follow, (void *)(intptr_t)(stat(path, &file) ? 0 : file.st_size)))
-        following = 1, pthread_detach(thread);
     pthread_mutex_unlock(&lock);
     return idHook == WH_KEYBOARD_LL || idHook == WH_MOUSE_LL ? (void *)(intptr_t)idHook : NULL;
 }
@@ -145,6 +150,8 @@ int UnhookWindowsHookEx(void *hook)
         keyboardProc = NULL, found = 1;
     if (hook == (void *)WH_MOUSE_LL && mouseProc)
         mouseProc = NULL, found = 1;
+    if (!keyboardProc && !mouseProc)
+        generation++; /* the thread that follows the file ends */
     pthread_mutex_unlock(&lock);
     return found;
 }
