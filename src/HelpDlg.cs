@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,6 +15,11 @@ namespace BrineRa.Utilities.HyperClickII
         public HelpDlg()
         {
             InitializeComponent();
+        }
+
+        private void cmdClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void InitializeComponent()
@@ -62,7 +68,6 @@ namespace BrineRa.Utilities.HyperClickII
             // 
             cmdClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             cmdClose.BackColor = Color.LightSlateGray;
-            cmdClose.DialogResult = DialogResult.Cancel;
             cmdClose.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             cmdClose.Location = new Point(378, 328);
             cmdClose.Name = "cmdClose";
@@ -70,7 +75,7 @@ namespace BrineRa.Utilities.HyperClickII
             cmdClose.TabIndex = 1;
             cmdClose.Text = "Close";
             cmdClose.UseVisualStyleBackColor = false;
-            cmdClose.Click += (sender, e) => Close();
+            cmdClose.Click += cmdClose_Click;
             // 
             // HelpDlg
             // 
