@@ -236,9 +236,9 @@ namespace BrineRa.Utilities.HyperClickII
 
         void ActionButton_MouseDown(object sender, MouseEventArgs e)
         {
-            // Only a button with Pause above zero shows the wrench, so only then is there a badge
-            // to hit.
-            if (this.Pause > 0)
+            // Only a button with no mouse button and Pause above zero shows the wrench, so only
+            // then is there a badge to hit.
+            if (MOUSE == MouseButtons.None && this.Pause > 0)
             {
                 // Hit box is the image width plus a 5-pixel margin from the right edge down to the
                 // image height plus 5. With an 8x8 wrench on a 40-wide button it covers X 27 to 39
@@ -260,6 +260,7 @@ namespace BrineRa.Utilities.HyperClickII
                     // applied whatever way the dialog was closed.
                     form.ShowDialog();
                     this.Pause = form.slider.Value;
+                    form.Dispose();
                     // Raised even when the pause was left unchanged.
                     if (DataChanged != null)
                     {

@@ -45,7 +45,13 @@ namespace BrineRa.Utilities.HyperClickII
 
         private void LoadHyperSetList()
         {
+            // Clear only detaches the old panels, so they are disposed after it. The height starts
+            // from nothing, so an empty list does not keep the last list's scroll range.
+            Control[] oldPanels = pnlHyperSetList.Controls.Cast<Control>().ToArray();
             pnlHyperSetList.Controls.Clear();
+            foreach (Control oldPanel in oldPanels)
+                oldPanel.Dispose();
+            pnlHyperSetList.Height = 0;
             foreach (HyperSet hs in Globals.HyperSets)
             {
                 HyperSetListPanel hsp = new HyperSetListPanel(hs, pnlHyperSetList, this);
@@ -191,6 +197,7 @@ namespace BrineRa.Utilities.HyperClickII
                 m_HyperSet = tmpHyperSet;
                 m_ActionSet = tmpActionSet;
             }
+            modDlg.Dispose();
             SelectCurrent();
         }
 
@@ -247,6 +254,7 @@ namespace BrineRa.Utilities.HyperClickII
                 m_ActionSet = modDlg.m_ActionSet;
                 SelectCurrent();
             }
+            modDlg.Dispose();
         }
 
         private void cmdNewHyperSet_Click(object sender, EventArgs e)
@@ -271,6 +279,7 @@ namespace BrineRa.Utilities.HyperClickII
                 m_ActionSet = null;
                 SelectCurrent();
             }
+            modDlg.Dispose();
         }
 
         private void chkBeep_CheckedChanged(object sender, EventArgs e)
@@ -314,6 +323,7 @@ namespace BrineRa.Utilities.HyperClickII
                 }
                 rm.txtReminder.Text = names;
                 rm.ShowDialog(this);
+                rm.Dispose();
             }
         }
 

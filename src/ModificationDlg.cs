@@ -254,6 +254,7 @@ namespace BrineRa.Utilities.HyperClickII
                 slider.ShowDialog();
                 ActionStep step = new ActionStep();
                 step.Pause = slider.slider.Value;
+                slider.Dispose();
                 m_SelectedButton = AddAction(step);
                 if (newLocation >= 0 && target != null)
                 {
@@ -292,8 +293,9 @@ namespace BrineRa.Utilities.HyperClickII
                 // pause.
                 m_SelectedButton = null;
             }
-            else
+            else if (e.Data.GetData(typeof(string)) as string == "ActionButton")
             {
+                // Only the action buttons' own drags move; any other data is refused.
                 e.Effect = DragDropEffects.Move;
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using BrineRa.Utilities.HyperClickII;
 using BrineRa.Utilities.HyperClickII.Properties;
@@ -26,6 +27,28 @@ namespace HyperClickII.Tests
                 dlg.SetSelected(Globals.HyperSets[0]);
                 Assert.StartsWith("Pressing the Middle Mouse button turns the shortcuts in the \"Default Set\" group on and off",
                     desc.Text);
+            }
+        }
+
+        [Fact]
+        public void ListDropsItsScrollRangeWhenTheLastGroupIsDeleted()
+        {
+            Helpers.LoadDefaultSets();
+            for (int i = 0; i < 9; i++)
+            {
+                HyperSet group = Globals.HyperSets[0].Clone();
+                group.HyperSetName = "Group " + i;
+                Globals.HyperSets.Add(group);
+            }
+            using (HyperSetListDlg dlg = new HyperSetListDlg())
+            {
+                VScrollBar scroll = Helpers.Find<VScrollBar>(dlg, "HyperListScroll");
+                Assert.True(scroll.Enabled);
+                // As after Delete: the groups are gone and the list is built again.
+                Globals.HyperSets.Clear();
+                typeof(HyperSetListDlg).GetMethod("SelectCurrent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
+                Assert.False(scroll.Enabled);
+                Assert.Equal(0, scroll.Maximum);
             }
         }
 

@@ -75,5 +75,17 @@ namespace HyperClickII.Tests
             Assert.Equal("HyperClick will press the Left Mouse button, then the Ctrl+C key 3 times when the Left Mouse button is pressed",
                 shortcut.Desc);
         }
+
+        [Fact]
+        public void WrenchIsOnlyHitWhereItIsShown()
+        {
+            // A mouse glyph, here of two buttons at once, hides the wrench of a step with a pause.
+            using (ActionButton button = new ActionButton(new ActionStep {MOUSE = MouseButtons.Left | MouseButtons.Right, Pause = 100}))
+            {
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(button, new object[] {new MouseEventArgs(MouseButtons.Left, 1, button.Width - 2, 2, 0)});
+                Assert.Equal(100, button.Pause);
+            }
+        }
     }
 }
