@@ -55,24 +55,24 @@ namespace BrineRa.Utilities.HyperClickII {
 		}
 
 		private void AddAction(ActionSet action) {
-			Button erActionButton = new Button();
-			erActionButton.Text = action.ActionSetName;
-			Controls.Add(erActionButton);
-			erActionButton.Width = this.Width - 20;
-			erActionButton.Left = 20;
-			erActionButton.Font = new Font("Arial", 9.0f, FontStyle.Bold);
-			erActionButton.Height = 28;
-			erActionButton.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			Button actionButton = new Button();
+			actionButton.Text = action.ActionSetName;
+			Controls.Add(actionButton);
+			actionButton.Width = this.Width - 20;
+			actionButton.Left = 20;
+			actionButton.Font = new Font("Arial", 9.0f, FontStyle.Bold);
+			actionButton.Height = 28;
+			actionButton.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			// Each new button sits just below the ones already added, since Top is the summed
 			// height of m_Controls.
-			erActionButton.Top = m_Controls.Sum(ctrl => ctrl.Height);
-			m_Controls.Add(erActionButton);
-			m_actionIndex[erActionButton] = action;
-			m_buttonIndex[action] = erActionButton;
-			erActionButton.Click += new EventHandler(actionButton_Click);
-			erActionButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-			erActionButton.BackColor = System.Drawing.Color.LightSlateGray;
-			erActionButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			actionButton.Top = m_Controls.Sum(ctrl => ctrl.Height);
+			m_Controls.Add(actionButton);
+			m_actionIndex[actionButton] = action;
+			m_buttonIndex[action] = actionButton;
+			actionButton.Click += new EventHandler(actionButton_Click);
+			actionButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+			actionButton.BackColor = System.Drawing.Color.LightSlateGray;
+			actionButton.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		}
 
 		private void actionButton_Click(object sender, EventArgs e) {

@@ -61,12 +61,12 @@ namespace BrineRa.Utilities.HyperClickII
         /// </summary>
         private ModificationDlg() { }
 
-        public ModificationDlg(ActionSet actionSet, HyperSet HyperSet)
+        public ModificationDlg(ActionSet actionSet, HyperSet hyperSet)
         {
             InitializeComponent();
 
             this.m_ActionSet = actionSet;
-            this.m_HyperSet = HyperSet;
+            this.m_HyperSet = hyperSet;
 
             m_SpacerButton.Size = new System.Drawing.Size(28, 28);
             Padding button_padding = m_SpacerButton.Margin;
@@ -241,7 +241,7 @@ namespace BrineRa.Utilities.HyperClickII
                 }
                 else
                 {
-                    newLocation = pnlResponseLayout.Controls.GetChildIndex(target, false); ;
+                    newLocation = pnlResponseLayout.Controls.GetChildIndex(target, false);
                 }
             }
 
