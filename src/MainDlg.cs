@@ -18,6 +18,7 @@ namespace BrineRa.Utilities.HyperClickII
         private Button cmdConfigure;
         private Button cmdHelp;
         private Button cmdExit;
+        private bool m_bRestoring;
 
         public MainDlg()
         {
@@ -52,14 +53,17 @@ namespace BrineRa.Utilities.HyperClickII
 
         private void SystrayItem_DoubleClick(object sender, EventArgs e)
         {
+            // Show() may raise Resize while the window still reads Minimized (Mono does): not a minimize.
+            m_bRestoring = true;
             Show();
             WindowState = FormWindowState.Normal;
+            m_bRestoring = false;
             Activate();
         }
 
         private void MainDlg_Resize(object sender, EventArgs e)
         {
-            if (WindowState == FormWindowState.Minimized)
+            if (WindowState == FormWindowState.Minimized && !m_bRestoring)
             {
                 Hide();
             }
